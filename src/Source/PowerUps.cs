@@ -1,0 +1,17 @@
+using XNACS1Lib;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace EscapePlan
+{
+    public class PowerUps : XNACS1Circle
+    {
+        public float Value { get; set; }
+        public bool KetItem { get; set; }
+        
+        public PowerUps(Vector2 center, float radius, string tex, float value): base(center, radius,tex)
+        {
+            Value = value;
+        }
+    }
+}
