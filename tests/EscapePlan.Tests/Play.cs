@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Reflection;
+using EscapePlan;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EscapePlan.Tests
+{
+    /// <summary>
+    /// Drives Game1 as a player does: started as Program.Main starts it, then frame by frame with keys held.
+    /// </summary>
+    static class Play
+    {
+        /// <summary>
+        /// A Game1 as Program.Main makes it, after its first frame.
+        /// </summary>
+        public static Game1 Start()
+        {
+            Game1 game = new Game1();
+            game.RunOneFrame();
+            return game;
+        }
+
+        /// <summary>
+        /// Runs frames with the keys held.
+        /// </summary>
+        public static void Hold(Game1 game, int frames, params Keys[] keys)
+        {
+            for (int i = 0; i < frames; i++)
+            {
+                game.UpdateFrame(new KeyboardState(keys), default(GamePadState));
+            }
+        }
+
+        /// <summary>
+        /// Presses the keys for a frame, then lets go for a frame.
+        /// </summary>
+        public static void Press(Game1 game, params Keys[] keys)
+        {
+            Hold(game, 1, keys);
+            Hold(game, 1);
+        }
+
+        /// <summary>
+        /// What the game printed (its cues) while the action ran.
+        /// </summary>
+        public static string Cues(Action action)
+        {
+            TextWriter console = Console.Out;
+            StringWriter cues = new StringWriter();
+            Console.SetOut(cues);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return cues.ToString();
+        }
+
+        /// <summary>
+        /// A private field of the game's, by name.
+        /// </summary>
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// The game's state, by name.
+        /// </summary>
+        public static string State(Game1 game)
+        {
+            return Get<object>(game, "mCurrentGameState").ToString();
+        }
+    }
+}
