@@ -46,6 +46,17 @@ namespace EscapePlan.Tests
         }
 
         /// <summary>
+        /// Whether the game closes at its next frame.
+        /// </summary>
+        public static bool Closes(Game1 game)
+        {
+            bool exiting = false;
+            game.Exiting += (sender, args) => exiting = true;
+            game.RunOneFrame();
+            return exiting;
+        }
+
+        /// <summary>
         /// What the game printed (its cues) while the action ran.
         /// </summary>
         public static string Cues(Action action)
