@@ -26,6 +26,34 @@ namespace EscapePlan.Tests
         }
 
         /// <summary>
+        /// A Game1 whose player has chosen the easiest difficulty and started level 1, at the frame it loads.
+        /// </summary>
+        public static Game1 StartLevelOne()
+        {
+            Game1 game = Start();
+            Press(game, Keys.Enter);
+            Press(game, Keys.Enter);
+            Press(game, Keys.Enter);
+            Hold(game, 1, Keys.Enter);
+            return game;
+        }
+
+        /// <summary>
+        /// Puts the hero at position, with the camera on it as the game does when the frog is born again.
+        /// </summary>
+        public static Hero MoveHero(Game1 game, Vector2 position)
+        {
+            Hero hero = Get<Hero>(game, "mHero");
+            hero.Center = position;
+            Camera camera = Get<Camera>(game, "mCamera");
+            if (camera != null)
+            {
+                Set(game, "mCamera", new Camera(position, Get<int>(camera, "Level_W"), Get<int>(camera, "Level_H")));
+            }
+            return hero;
+        }
+
+        /// <summary>
         /// Runs frames with the keys held.
         /// </summary>
         public static void Hold(Game1 game, int frames, params Keys[] keys)
@@ -81,6 +109,14 @@ namespace EscapePlan.Tests
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Sets a private field of the game's, by name.
+        /// </summary>
+        public static void Set(object owner, string field, object value)
+        {
+            owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner, value);
         }
 
         /// <summary>
