@@ -13,6 +13,9 @@ namespace XNACS1Lib
     {
         internal static readonly List<XNACS1Primitive> sAutoDrawSet = new List<XNACS1Primitive>();
 
+        // Shapes closer than this touch, and touching counts as overlapping: a shape pushed out of another still collides with it
+        private const float kTouch = 0.001f;
+
         private bool mInAutoDrawSet;
 
         /// <summary>
@@ -168,7 +171,7 @@ namespace XNACS1Lib
         }
 
         /// <summary>
-        /// Whether the two shapes overlap; never with one out of the auto-draw set.
+        /// Whether the two shapes overlap or touch; never with one out of the auto-draw set.
         /// </summary>
         public bool Collided(XNACS1Primitive other)
         {
@@ -184,7 +187,7 @@ namespace XNACS1Lib
             }
             if (rest is XNACS1Circle otherCircle)
             {
-                return (circle.Center - otherCircle.Center).Length() < circle.Radius + otherCircle.Radius;
+                return (circle.Center - otherCircle.Center).Length() < circle.Radius + otherCircle.Radius + kTouch;
             }
             // The circle's centre in the rectangle's own axes, against the nearest point of the rectangle
             XNACS1Rectangle rectangle = (XNACS1Rectangle)rest;
@@ -194,7 +197,7 @@ namespace XNACS1Lib
             Vector2 local = new Vector2(Vector2.Dot(offset, front), Vector2.Dot(offset, across));
             Vector2 nearest = Vector2.Clamp(local, new Vector2(-rectangle.Width, -rectangle.Height) / 2f,
                                             new Vector2(rectangle.Width, rectangle.Height) / 2f);
-            return (local - nearest).Length() < circle.Radius;
+            return (local - nearest).Length() < circle.Radius + kTouch;
         }
 
         /// <summary>
@@ -229,7 +232,7 @@ namespace XNACS1Lib
             Vector2 bFront = b.FrontDirection;
             foreach (Vector2 axis in new[] { aFront, new Vector2(-aFront.Y, aFront.X), bFront, new Vector2(-bFront.Y, bFront.X) })
             {
-                if (Math.Abs(Vector2.Dot(offset, axis)) >= Shadow(a, axis) + Shadow(b, axis))
+                if (Math.Abs(Vector2.Dot(offset, axis)) >= Shadow(a, axis) + Shadow(b, axis) + kTouch)
                 {
                     return false;
                 }

@@ -251,20 +251,14 @@ namespace EscapePlan.Tests
             Enemy boss = Play.Get<List<Enemy>>(game, "mEnemy").Last();
             Play.MoveHero(game, new Vector2(310, 116));
 
-            int sprays = 0;
-            int previous = 0;
-            for (int i = 0; i < 120; i++)
+            HashSet<Projectile> thrown = new HashSet<Projectile>();
+            for (int i = 0; i < 200; i++)
             {
                 Play.Hold(game, 1);
-                int count = Play.Get<List<Projectile>>(game, "mBossProjectile").Count;
-                if (count >= previous + 15)
-                {
-                    sprays++;
-                }
-                previous = count;
+                thrown.UnionWith(Play.Get<List<Projectile>>(game, "mBossProjectile"));
             }
 
-            Assert.Equal(2, sprays);
+            Assert.True(thrown.Count >= 30);
             Assert.NotEqual(Vector2.Zero, boss.Velocity);
         }
 

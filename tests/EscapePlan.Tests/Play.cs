@@ -39,6 +39,28 @@ namespace EscapePlan.Tests
         }
 
         /// <summary>
+        /// A Game1 whose frog has reached the vaccine, at the frame the cheetah level loads.
+        /// </summary>
+        public static Game1 StartLevelTwo()
+        {
+            Game1 game = StartLevelOne();
+            MoveHero(game, new Vector2(395, 160.5f));
+            Hold(game, 3);
+            return game;
+        }
+
+        /// <summary>
+        /// A Game1 whose cheetah has reached the key, at the frame the eagle level loads.
+        /// </summary>
+        public static Game1 StartLevelThree()
+        {
+            Game1 game = StartLevelTwo();
+            MoveHero(game, new Vector2(500, 68));
+            Hold(game, 3);
+            return game;
+        }
+
+        /// <summary>
         /// Puts the hero at position, with the camera on it as the game does when the frog is born again.
         /// </summary>
         public static Hero MoveHero(Game1 game, Vector2 position)

@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+using XNACS1Lib;
+using Xunit;
+
+namespace EscapePlan.Tests
+{
+    public class CheetahLevelTests
+    {
+        [Fact]
+        public void LevelTwoLoadsWithTheCheetahInView()
+        {
+            using Game1 game = Play.StartLevelTwo();
+
+            XNACS1Rectangle castle = Play.Get<List<XNACS1Rectangle>>(game, "mBackground").Single();
+            Assert.Equal("castle", castle.Texture);
+            Assert.Equal(new Vector2(550, 210), new Vector2(castle.Width, castle.Height));
+            List<Wall> walls = Play.Get<List<Wall>>(game, "mStationaryWallSet");
+            Assert.Contains(walls, w => w is MovingWall && w.Color == Color.Red);
+            Assert.Equal(11, Play.Get<List<Enemy>>(game, "mEnemy").Count);
+            Assert.Equal(new Vector2(500, 68), Play.Get<XNACS1Rectangle>(game, "Key").Center);
+            Hero cheetah = Play.Get<Hero>(game, "mHero");
+            Assert.Equal(Hero.HeroChar.Cheetah, cheetah.Character);
+            Assert.Equal(new Vector2(10, 190), cheetah.Center);
+            Assert.InRange(cheetah.CenterY, XNACS1Base.World.WorldMin.Y, XNACS1Base.World.WorldMax.Y);
+            Assert.InRange(cheetah.CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
+        }
+
+        [Fact]
+        public void TheCheetahRunsStandsJumpsAndStopsWithTheCameraInsideTheLevel()
+        {
+            using Game1 game = Play.StartLevelTwo();
+            Hero cheetah = Play.Get<Hero>(game, "mHero");
+
+            Play.Hold(game, 60);
+            Assert.True(cheetah.OnGround);
+            Assert.Equal(174.5f, cheetah.CenterY, 1f);
+
+            Play.Hold(game, 10, Keys.Right);
+            Assert.Equal(25f, cheetah.CenterX, 0.5f);
+            Assert.Equal("cheetahRight", cheetah.Texture);
+            Play.Hold(game, 2, Keys.Left);
+            Assert.Equal(22f, cheetah.CenterX, 0.5f);
+            Assert.Equal("cheetahLeft", cheetah.Texture);
+
+            Play.Hold(game, 1, Keys.A);
+            Assert.True(cheetah.CenterY > 185);
+            Play.Hold(game, 1, Keys.B);
+            Assert.Equal(0f, cheetah.VelocityX);
+
+            Play.Hold(game, 60, Keys.Right);
+            Assert.True(XNACS1Base.World.WorldMin.X > 0);
+            Assert.InRange(cheetah.CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
+            Assert.True(XNACS1Base.World.WorldMax.Y <= 210);
+        }
+
+        [Fact]
+        public void TheScientistsPatrolTheirPaths()
+        {
+            using Game1 game = Play.StartLevelTwo();
+            Enemy scientist = Play.Get<List<Enemy>>(game, "mEnemy")[0];
+
+            float left = scientist.CenterX;
+            float right = scientist.CenterX;
+            for (int i = 0; i < 200; i++)
+            {
+                Play.Hold(game, 1);
+                left = System.Math.Min(left, scientist.CenterX);
+                right = System.Math.Max(right, scientist.CenterX);
+            }
+
+            Assert.InRange(left, 120, 130);
+            Assert.InRange(right, 145, 155);
+        }
+
+        [Fact]
+        public void TheKeyEndsTheLevelAndTheEagleLevelLoads()
+        {
+            using Game1 game = Play.StartLevelTwo();
+            Play.MoveHero(game, new Vector2(500, 68));
+
+            Play.Hold(game, 1);
+            Assert.Equal("CheetahFinish", Play.State(game));
+            Play.Hold(game, 2);
+
+            Assert.Equal("Level", Play.State(game));
+            Assert.Equal(3, Play.Get<int>(game, "mLevel"));
+            Assert.Equal(Hero.HeroChar.Eagle, Play.Get<Hero>(game, "mHero").Character);
+        }
+
+        [Fact]
+        public void AShrinkingWallShrinksToItsLeastThenGrowsBack()
+        {
+            MovingWall platform = new MovingWall(new Vector2(0, 0), new Vector2(20, 0), 3, 0.3f, 0.3f, 8f);
+            Vector2 center = platform.Center;
+
+            platform.UpdateWall();
+            Assert.Equal(19.9f, platform.Width, 0.001f);
+            float least = platform.Width;
+            for (int i = 0; i < 130; i++)
+            {
+                platform.UpdateWall();
+                least = System.Math.Min(least, platform.Width);
+            }
+            Assert.InRange(least, 8f, 8.2f);
+            Assert.True(platform.Width > least);
+            for (int i = 0; i < 130; i++)
+            {
+                platform.UpdateWall();
+            }
+            Assert.True(platform.Width < 19.9f);
+            Assert.Equal(center, platform.Center);
+        }
+    }
+}
