@@ -340,6 +340,7 @@ namespace EscapePlan
                     if (GamePad.ButtonStartClicked())
                     {
                         mCurrentGameState = GameState.End;
+                        World.SetWorldCoordinate(new Vector2(0, 0), kWorldWidth);
                         // Clear the vector and load the end
                         mBackground.Clear();
                         mBackground.Add(new XNACS1Rectangle(new Vector2(50, 28.125f), kWorldWidth, kWorldHeight, "End"));
@@ -349,6 +350,7 @@ namespace EscapePlan
                 case GameState.End:
                     if (GamePad.ButtonStartClicked())
                     {
+                        mCurrentGameState = GameState.Credits;
                         mBackground.Clear();
                         mBackground.Add(new XNACS1Rectangle(new Vector2(50, 28.125f), kWorldWidth, kWorldHeight, "Credits"));
                     }
@@ -1223,6 +1225,7 @@ namespace EscapePlan
                                 GameWin.Center = new Vector2(World.WorldMin.X + 50, World.WorldMin.Y + 28.125f);
                                 GameWin.Visible = true;
                                 GameWin.TopOfAutoDrawSet();
+                                mCurrentGameState = GameState.EagleFinish;
                             }
                         }
                     }

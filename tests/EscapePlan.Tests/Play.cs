@@ -61,6 +61,17 @@ namespace EscapePlan.Tests
         }
 
         /// <summary>
+        /// A Game1 whose eagle has held the key until it spun out, at the frame the boss level loads.
+        /// </summary>
+        public static Game1 StartLevelFour()
+        {
+            Game1 game = StartLevelThree();
+            MoveHero(game, new Vector2(496.5f, 52.5f));
+            Hold(game, 101);
+            return game;
+        }
+
+        /// <summary>
         /// Puts the hero at position, with the camera on it as the game does when the frog is born again.
         /// </summary>
         public static Hero MoveHero(Game1 game, Vector2 position)
