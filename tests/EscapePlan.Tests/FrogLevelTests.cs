@@ -161,9 +161,10 @@ namespace EscapePlan.Tests
             Play.Hold(game, 100);
             Enemy scientist = Play.Get<List<Enemy>>(game, "mEnemy")[0];
             Hero frog = Play.MoveHero(game, scientist.Center);
+            float life = Play.Get<float>(game, "mHeroLife");
 
             Assert.Contains("hurt3", Play.Cues(() => Play.Hold(game, 1)));
-            Assert.Equal(2f, Play.Get<float>(game, "mHeroLife"));
+            Assert.Equal(life - 1, Play.Get<float>(game, "mHeroLife"));
             Assert.True(frog.Injured);
             bool blinked = false;
             string cues = Play.Cues(() =>
