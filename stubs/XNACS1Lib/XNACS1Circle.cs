@@ -11,7 +11,7 @@ namespace XNACS1Lib
         /// <summary>
         /// The circle's radius.
         /// </summary>
-        public float Radius { get; set; }
+        public float Radius { get; private set; }
 
         /// <summary>
         /// A circle of the given radius at center.
