@@ -24,8 +24,7 @@ namespace EscapePlan.Tests
             Hero cheetah = Play.Get<Hero>(game, "mHero");
             Assert.Equal(Hero.HeroChar.Cheetah, cheetah.Character);
             Assert.Equal(new Vector2(10, 190), cheetah.Center);
-            Assert.InRange(cheetah.CenterY, XNACS1Base.World.WorldMin.Y, XNACS1Base.World.WorldMax.Y);
-            Assert.InRange(cheetah.CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
+            Assert.True(Play.InView(cheetah.Center));
         }
 
         [Fact]
@@ -52,7 +51,7 @@ namespace EscapePlan.Tests
 
             Play.Hold(game, 60, Keys.Right);
             Assert.True(XNACS1Base.World.WorldMin.X > 0);
-            Assert.InRange(cheetah.CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
+            Assert.True(Play.InView(cheetah.Center));
             Assert.True(XNACS1Base.World.WorldMax.Y <= 210);
         }
 

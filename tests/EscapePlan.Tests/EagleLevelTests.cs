@@ -30,8 +30,7 @@ namespace EscapePlan.Tests
             Hero eagle = Play.Get<Hero>(game, "mHero");
             Assert.Equal(Hero.HeroChar.Eagle, eagle.Character);
             Assert.Equal(new Vector2(33, 28), eagle.Center);
-            Assert.InRange(eagle.CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
-            Assert.InRange(eagle.CenterY, XNACS1Base.World.WorldMin.Y, XNACS1Base.World.WorldMax.Y);
+            Assert.True(Play.InView(eagle.Center));
         }
 
         [Fact]

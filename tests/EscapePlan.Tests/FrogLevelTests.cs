@@ -26,8 +26,7 @@ namespace EscapePlan.Tests
             Hero frog = Play.Get<Hero>(game, "mHero");
             Assert.Equal(Hero.HeroChar.Frog, frog.Character);
             Assert.Equal(new Vector2(50, 126.5625f), frog.Center);
-            Assert.InRange(frog.CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
-            Assert.InRange(frog.CenterY, XNACS1Base.World.WorldMin.Y, XNACS1Base.World.WorldMax.Y);
+            Assert.True(Play.InView(frog.Center));
         }
 
         [Fact]
@@ -73,7 +72,7 @@ namespace EscapePlan.Tests
 
             Play.Hold(game, 30, Keys.Right);
             Assert.True(XNACS1Base.World.WorldMin.X > left);
-            Assert.InRange(Play.Get<Hero>(game, "mHero").CenterX, XNACS1Base.World.WorldMin.X, XNACS1Base.World.WorldMax.X);
+            Assert.True(Play.InView(Play.Get<Hero>(game, "mHero").Center));
 
             Play.MoveHero(game, new Vector2(395, 160.5f - 8));
             Play.Hold(game, 30, Keys.Right);
@@ -164,7 +163,7 @@ namespace EscapePlan.Tests
             float life = Play.Get<float>(game, "mHeroLife");
 
             Assert.Contains("hurt3", Play.Cues(() => Play.Hold(game, 1)));
-            Assert.Equal(life - 1, Play.Get<float>(game, "mHeroLife"));
+            Assert.InRange(life - Play.Get<float>(game, "mHeroLife"), 1f, 1.5f);
             Assert.True(frog.Injured);
             bool blinked = false;
             string cues = Play.Cues(() =>

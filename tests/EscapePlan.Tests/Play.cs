@@ -4,6 +4,7 @@ using System.Reflection;
 using EscapePlan;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
+using XNACS1Lib;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -84,6 +85,15 @@ namespace EscapePlan.Tests
                 Set(game, "mCamera", new Camera(position, Get<int>(camera, "Level_W"), Get<int>(camera, "Level_H")));
             }
             return hero;
+        }
+
+        /// <summary>
+        /// Whether the point is inside the world window: on screen.
+        /// </summary>
+        public static bool InView(Vector2 point)
+        {
+            return point.X >= XNACS1Base.World.WorldMin.X && point.X <= XNACS1Base.World.WorldMax.X
+                && point.Y >= XNACS1Base.World.WorldMin.Y && point.Y <= XNACS1Base.World.WorldMax.Y;
         }
 
         /// <summary>
