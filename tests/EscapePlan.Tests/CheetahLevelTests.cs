@@ -59,19 +59,27 @@ namespace EscapePlan.Tests
         public void TheScientistsPatrolTheirPaths()
         {
             using Game1 game = Play.StartLevelTwo();
-            Enemy scientist = Play.Get<List<Enemy>>(game, "mEnemy")[0];
+            List<Enemy> scientists = Play.Get<List<Enemy>>(game, "mEnemy");
+            List<List<Vector2>> paths = scientists.Select(s => Play.Get<List<Vector2>>(s, "mPatrol")).ToList();
+            HashSet<(int, int)> reached = new HashSet<(int, int)>();
 
-            float left = scientist.CenterX;
-            float right = scientist.CenterX;
-            for (int i = 0; i < 200; i++)
+            for (int frame = 0; frame < 300; frame++)
             {
                 Play.Hold(game, 1);
-                left = System.Math.Min(left, scientist.CenterX);
-                right = System.Math.Max(right, scientist.CenterX);
+                for (int i = 0; i < scientists.Count; i++)
+                {
+                    Assert.True(float.IsFinite(scientists[i].CenterX) && float.IsFinite(scientists[i].CenterY), $"scientist {i}");
+                    for (int point = 0; point < paths[i].Count; point++)
+                    {
+                        if ((scientists[i].Center - paths[i][point]).Length() < 3)
+                        {
+                            reached.Add((i, point));
+                        }
+                    }
+                }
             }
 
-            Assert.InRange(left, 120, 130);
-            Assert.InRange(right, 145, 155);
+            Assert.Equal(paths.Sum(p => p.Count), reached.Count);
         }
 
         [Fact]
