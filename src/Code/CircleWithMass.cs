@@ -89,8 +89,8 @@ namespace EscapePlan
                 if (pen > 0)
                 {
                     pen *= 0.5f;
-                    ball.Center -= pen * ball.Velocity;
-                    Center -= pen * Velocity;
+                    ball.Center += pen * dir;
+                    Center -= pen * dir;
                 }
 
                 Vector2 tDir = new Vector2(dir.Y, -dir.X);

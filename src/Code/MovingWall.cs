@@ -252,7 +252,8 @@ namespace EscapePlan
             float dist = move.Length();
             // Set speed somewhat randomly
             float speed = kPatrolSpeed * XNACS1Base.RandomFloat(0.8f, 1.2f);
-            move.Normalize();
+            if (dist > 0)
+                move.Normalize();
             // Compute the velocity
             Velocity = speed * move;
         }

@@ -284,7 +284,7 @@ namespace EscapePlan
                     break;
 
                 case GameState.FrogFinish:
-                    mCurrentGameState = GameState.CheetahIntro;
+                    World.SetWorldCoordinate(new Vector2(0, 0), kWorldWidth);
                     if (GamePad.ButtonStartClicked())
                     {
                         mCurrentGameState = GameState.CheetahIntro;
@@ -295,10 +295,6 @@ namespace EscapePlan
                     break;
 
                 case GameState.CheetahIntro:
-                    mCurrentGameState = GameState.Level;
-                    mLevel++;
-                    mBackground.Clear();
-                    LoadLevels(mLevel);
                     if (GamePad.ButtonStartClicked())
                     {
                         mCurrentGameState = GameState.Level;
@@ -309,10 +305,7 @@ namespace EscapePlan
                     break;
 
                 case GameState.CheetahFinish:
-                    mCurrentGameState = GameState.EagleIntro;
-                    mHero.Character = Hero.HeroChar.Eagle;
-                    mBackground.Clear();
-                    mBackground.Add(new XNACS1Rectangle(new Vector2(50, 28.125f), kWorldWidth, kWorldHeight, "EagleIntro"));
+                    World.SetWorldCoordinate(new Vector2(0, 0), kWorldWidth);
                     if (GamePad.ButtonStartClicked())
                     {
                         mCurrentGameState = GameState.EagleIntro;
@@ -323,10 +316,6 @@ namespace EscapePlan
                     break;
 
                 case GameState.EagleIntro:
-                    mCurrentGameState = GameState.Level;
-                    mLevel++;
-                    mBackground.Clear();
-                    LoadLevels(mLevel);
                     if (GamePad.ButtonStartClicked())
                     {
                         mCurrentGameState = GameState.Level;
@@ -396,7 +385,7 @@ namespace EscapePlan
                             }
                             else if (enemies.CurrentEnemyState == Enemy.EnemyState.ThrowingLeft)
                             {
-                                mProjectile.Add(new Projectile(new Vector2(enemies.CenterX - enemies.Radius + 2f, enemies.CenterY), 1.5f, "SyringeLeft"));
+                                mProjectile.Add(new Projectile(new Vector2(enemies.CenterX - enemies.Radius - 2f, enemies.CenterY), 1.5f, "SyringeLeft"));
                                 mProjectile[mProjectile.Count - 1].Velocity = new Vector2(-1.25f, 0.8f);
                             }
                         }
@@ -432,13 +421,13 @@ namespace EscapePlan
 
                             if (!mProjectile[i].IsInAutoDrawSet())
                             {
-                                mProjectile.RemoveAt(i);
+                                mProjectile.RemoveAt(i--);
                             }
                             else if (mHero.Collided(mProjectile[i]))
                             {
                                 PlayACue("hurt1");
                                 mProjectile[i].RemoveFromAutoDrawSet();
-                                mProjectile.RemoveAt(i);
+                                mProjectile.RemoveAt(i--);
                                 mHeroLife -= 0.5f;
                                 UpdateHeroStatus();
                             }
@@ -596,12 +585,14 @@ namespace EscapePlan
 
                                 if (!mBossProjectile[i].IsInAutoDrawSet())
                                 {
-                                    mBossProjectile.RemoveAt(i);
+                                    mBossProjectile.RemoveAt(i--);
                                 }
                                 else if (mHero.Collided(mBossProjectile[i]))
                                 {
+                                    PlayACue("hurt1");
                                     mBossProjectile[i].RemoveFromAutoDrawSet();
-                                    mBossProjectile.RemoveAt(i);
+                                    mBossProjectile.RemoveAt(i--);
+                                    mHeroLife -= 0.5f;
                                     UpdateHeroStatus();
                                 }
 
@@ -813,7 +804,7 @@ namespace EscapePlan
                                 mStraightNeedles[i].CenterX -= 3;
                                 mStraightNeedles[i].VelocityY = -1;
                             }
-                            if (mStraightNeedles[i].Collided(mHero))
+                            if (mStraightNeedles[i].Collided(mHero) && !hero_injured)
                             {
                                 Stamina -= 1;
                                 hero_injured = true;
@@ -846,7 +837,7 @@ namespace EscapePlan
                                 }
                             }
 
-                            if (i < mGravityNeedles.Count && mGravityNeedles[i].Collided(mHero))
+                            if (i < mGravityNeedles.Count && mGravityNeedles[i].Collided(mHero) && !hero_injured)
                             {
                                 Stamina -= 1;
                                 hero_injured = true;
@@ -1429,9 +1420,9 @@ namespace EscapePlan
             {
                 case Hero.HeroChar.Frog:
                     mStationaryWallSet.Clear();
-                    mWallLoader.LoadFrogStationary();
+                    mStationaryWallSet = mWallLoader.LoadFrogStationary();
                     mEnemy.Clear();
-                    mEnemyLoader.LoadFrogEnemies();
+                    mEnemy = mEnemyLoader.LoadFrogEnemies();
                     break;
                 default:
                     break;

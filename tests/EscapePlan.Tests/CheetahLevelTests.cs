@@ -83,15 +83,24 @@ namespace EscapePlan.Tests
         }
 
         [Fact]
-        public void TheKeyEndsTheLevelAndTheEagleLevelLoads()
+        public void TheKeyEndsTheLevelAndStartLeadsThroughTheEagleIntroToTheEagleLevel()
         {
             using Game1 game = Play.StartLevelTwo();
             Play.MoveHero(game, new Vector2(500, 68));
 
-            Play.Hold(game, 1);
+            Play.Hold(game, 31);
             Assert.Equal("CheetahFinish", Play.State(game));
-            Play.Hold(game, 2);
+            Assert.True(Play.InView(Play.Get<List<XNACS1Rectangle>>(game, "mBackground").Last().Center));
 
+            Play.Press(game, Keys.Enter);
+            Play.Hold(game, 30);
+            Assert.Equal("EagleIntro", Play.State(game));
+            Assert.Equal(2, Play.Get<int>(game, "mLevel"));
+            XNACS1Rectangle intro = Play.Get<List<XNACS1Rectangle>>(game, "mBackground").Single();
+            Assert.Equal("EagleIntro", intro.Texture);
+            Assert.True(Play.InView(intro.Center));
+
+            Play.Hold(game, 1, Keys.Enter);
             Assert.Equal("Level", Play.State(game));
             Assert.Equal(3, Play.Get<int>(game, "mLevel"));
             Assert.Equal(Hero.HeroChar.Eagle, Play.Get<Hero>(game, "mHero").Character);

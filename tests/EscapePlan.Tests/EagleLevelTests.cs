@@ -157,12 +157,10 @@ namespace EscapePlan.Tests
             List<Needle> straight = Play.Get<List<Needle>>(game, "mStraightNeedles");
             Hero eagle = Play.MoveHero(game, new Vector2(410, 105));
             shield.Center = new Vector2(400, 110);
+            Play.Set(game, "Stamina", 1);
 
-            for (int i = 0; i < 300 && eagle.Center != new Vector2(480, 98); i++)
-            {
-                straight.Insert(0, new Needle(eagle.Center, Needle.Direction.Left, true));
-                Play.Hold(game, 1);
-            }
+            straight.Insert(0, new Needle(eagle.Center, Needle.Direction.Left, true));
+            Play.Hold(game, 2);
 
             Assert.Equal(new Vector2(480, 98), eagle.Center);
             Assert.Equal(100, Play.Get<int>(game, "Stamina"));

@@ -249,8 +249,16 @@ namespace EscapePlan.Tests
         {
             using Game1 game = Play.StartLevelOne();
             Enemy boss = Play.Get<List<Enemy>>(game, "mEnemy").Last();
-            Play.MoveHero(game, new Vector2(310, 116));
+            Hero frog = Play.MoveHero(game, new Vector2(310, 116));
 
+            float life = Play.Get<float>(game, "mHeroLife");
+            Projectile spray = new Projectile(frog.Center, 1.5f, "");
+            Play.Get<List<Projectile>>(game, "mBossProjectile").Add(spray);
+            Assert.Contains("hurt1", Play.Cues(() => Play.Hold(game, 1)));
+            Assert.True(Play.Get<float>(game, "mHeroLife") <= life - 0.5f);
+            Assert.False(spray.IsInAutoDrawSet());
+
+            Play.Set(game, "mHeroLife", 100f);
             HashSet<Projectile> thrown = new HashSet<Projectile>();
             for (int i = 0; i < 200; i++)
             {
@@ -263,15 +271,24 @@ namespace EscapePlan.Tests
         }
 
         [Fact]
-        public void TheVaccineEndsTheLevelAndTheCheetahLevelLoads()
+        public void TheVaccineEndsTheLevelAndStartLeadsThroughTheCheetahIntroToTheCheetahLevel()
         {
             using Game1 game = Play.StartLevelOne();
             Play.MoveHero(game, new Vector2(395, 160.5f));
 
-            Play.Hold(game, 1);
+            Play.Hold(game, 31);
             Assert.Equal("FrogFinish", Play.State(game));
-            Play.Hold(game, 2);
+            Assert.True(Play.InView(Play.Get<List<XNACS1Rectangle>>(game, "mBackground").Single().Center));
 
+            Play.Press(game, Keys.Enter);
+            Play.Hold(game, 30);
+            Assert.Equal("CheetahIntro", Play.State(game));
+            Assert.Equal(1, Play.Get<int>(game, "mLevel"));
+            XNACS1Rectangle intro = Play.Get<List<XNACS1Rectangle>>(game, "mBackground").Single();
+            Assert.Equal("CheetahIntro", intro.Texture);
+            Assert.True(Play.InView(intro.Center));
+
+            Play.Hold(game, 1, Keys.Enter);
             Assert.Equal("Level", Play.State(game));
             Assert.Equal(2, Play.Get<int>(game, "mLevel"));
             Assert.Equal(Hero.HeroChar.Cheetah, Play.Get<Hero>(game, "mHero").Character);

@@ -79,6 +79,11 @@ namespace EscapePlan.Tests
             platform.Center = new Vector2(2, 0);
             platform.UpdateWall();
             Assert.True(platform.VelocityX > 0);
+            MovingWall onItsFirstPoint = new MovingWall(new Vector2(10, 0), 8, 3, "Platform", path);
+            Assert.Equal(Vector2.Zero, onItsFirstPoint.Velocity);
+            onItsFirstPoint.UpdateWall();
+            onItsFirstPoint.UpdateWall();
+            Assert.True(onItsFirstPoint.VelocityX < 0);
 
             MovingWall tile = new MovingWall(new Vector2(0, 0), new Vector2(5, 0), 3, "WallImage1", MovingWall.MovingWallState.Visable);
             CircleWithMass frog = new CircleWithMass(new Vector2(2.5f, 2), 2);

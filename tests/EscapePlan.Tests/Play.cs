@@ -40,24 +40,28 @@ namespace EscapePlan.Tests
         }
 
         /// <summary>
-        /// A Game1 whose frog has reached the vaccine, at the frame the cheetah level loads.
+        /// A Game1 whose frog has reached the vaccine, and whose player has started through the cheetah intro, at the frame the cheetah level loads.
         /// </summary>
         public static Game1 StartLevelTwo()
         {
             Game1 game = StartLevelOne();
             MoveHero(game, new Vector2(395, 160.5f));
-            Hold(game, 3);
+            Hold(game, 1);
+            Press(game, Keys.Enter);
+            Hold(game, 1, Keys.Enter);
             return game;
         }
 
         /// <summary>
-        /// A Game1 whose cheetah has reached the key, at the frame the eagle level loads.
+        /// A Game1 whose cheetah has reached the key, and whose player has started through the eagle intro, at the frame the eagle level loads.
         /// </summary>
         public static Game1 StartLevelThree()
         {
             Game1 game = StartLevelTwo();
             MoveHero(game, new Vector2(500, 68));
-            Hold(game, 3);
+            Hold(game, 1);
+            Press(game, Keys.Enter);
+            Hold(game, 1, Keys.Enter);
             return game;
         }
 
