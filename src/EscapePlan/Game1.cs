@@ -438,7 +438,7 @@ namespace EscapePlan
                         {
                             if (mHero.Collided(mPowerUps[i]))
                             {
-                                if (mPowerUps[i].KetItem)
+                                if (mPowerUps[i].KeyItem)
                                 {
                                     mCurrentGameState = GameState.FrogFinish;
 
@@ -1483,7 +1483,7 @@ namespace EscapePlan
                 mPowerUps.Add(new PowerUps(new Vector2(160, 5), 2.0f, "energy", 1.0f));
 
                 mPowerUps.Add(new PowerUps(new Vector2(395, 160.5f), 2.0f, "vaccine", 1.0f));
-                mPowerUps[mPowerUps.Count - 1].KetItem = true;
+                mPowerUps[mPowerUps.Count - 1].KeyItem = true;
 
                 // Set all the loaders for each level.
                 mStationaryWallSet = mWallLoader.LoadFrogStationary();
