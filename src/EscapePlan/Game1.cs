@@ -211,7 +211,7 @@ namespace EscapePlan
                         mBackground[1].RemoveFromAutoDrawSet();
                         mBackground.RemoveAt(1);
                         mBackground.Add(new XNACS1Rectangle(new Vector2(50, 18.5625f), 50, 25, "Difficulty"));
-                        mLevelLoadTexture = new XNACS1Rectangle(new Vector2((mBackground[1]).MinBound.X - 3, (mBackground[1]).MinBound.Y + 4), 3, 3, "energy");
+                        mLevelLoadTexture = new XNACS1Rectangle(new Vector2(mBackground[1].MinBound.X - 3, mBackground[1].MinBound.Y + 4), 3, 3, "energy");
                         mCurrentGameState = GameState.Difficulty;
                         // Create a background music for difficulty screen.
                         PlayACue("33987__ERH__slow_atmosphere");
@@ -228,27 +228,27 @@ namespace EscapePlan
                         {
                             
                             mDelay = 10;
-                            if (mLevelLoadTexture.CenterY < (mBackground[1]).MinBound.Y + 22)
+                            if (mLevelLoadTexture.CenterY < mBackground[1].MinBound.Y + 22)
                             {
                                 mLevelLoadTexture.CenterY += 6;
                                 mDifficulty += 2;
                             }
                             else
                             {
-                                mLevelLoadTexture.CenterY = (mBackground[1]).MinBound.Y + 22;
+                                mLevelLoadTexture.CenterY = mBackground[1].MinBound.Y + 22;
                             }
                         }
                         if (GamePad.ThumbSticks.Left.Y < 0)
                         {
                             mDelay = 10;
-                            if (mLevelLoadTexture.CenterY > (mBackground[1]).MinBound.Y + 4)
+                            if (mLevelLoadTexture.CenterY > mBackground[1].MinBound.Y + 4)
                             {
                                 mLevelLoadTexture.CenterY -= 6;
                                 mDifficulty -= 2;
                             }
                             else
                             {
-                                mLevelLoadTexture.CenterY = (mBackground[1]).MinBound.Y + 4;
+                                mLevelLoadTexture.CenterY = mBackground[1].MinBound.Y + 4;
                             }
                         }
                     }
@@ -393,7 +393,7 @@ namespace EscapePlan
                         for (int i = 0; i < mEnemy.Count; i++)
                         {
 
-                            if ((mEnemy[i]).CenterX < mHero.CenterX)
+                            if (mEnemy[i].CenterX < mHero.CenterX)
                             {
                                 if (mEnemy[i].CurrentEnemyDirection == Enemy.EnemyDirection.Left)
                                 {
@@ -444,13 +444,13 @@ namespace EscapePlan
 
                                     for (int j = 0; j < mBackground.Count; j++)
                                     {
-                                        (mBackground[j]).RemoveFromAutoDrawSet();
+                                        mBackground[j].RemoveFromAutoDrawSet();
                                     }
 
                                     mBackground.Clear();
                                     mBackground.Add(new XNACS1Rectangle(new Vector2(50, 28.125f), kWorldWidth, kWorldHeight, "FrogFinish"));
-                                    (mBackground[0]).TopOfAutoDrawSet();
-                                    (mBackground[0]).Visible = true;
+                                    mBackground[0].TopOfAutoDrawSet();
+                                    mBackground[0].Visible = true;
                                     mCamera.UpdateCamera(new Vector2(50, 28.125f));
                                 }
 
@@ -469,9 +469,9 @@ namespace EscapePlan
                             }
                             for (int i = 0; i < mProjectile.Count; i++)
                             {
-                                if (((mProjectile[i]).Collided(wallIns)) && ((mProjectile[i]).Above(wallIns)))
+                                if ((mProjectile[i].Collided(wallIns)) && (mProjectile[i].Above(wallIns)))
                                 {
-                                    (mProjectile[i]).ShouldTravel = false;
+                                    mProjectile[i].ShouldTravel = false;
                                 }
                             }
                         }
@@ -607,7 +607,7 @@ namespace EscapePlan
                     else if (mHero.Character == Hero.HeroChar.Eagle)
                     {
                         /* Stamina Bar Eagle */
-                        (   mEagleStaminaBar).TopOfAutoDrawSet();
+                        mEagleStaminaBar.TopOfAutoDrawSet();
 
                         if (mHero.Direction == Hero.Hero_Dir.Left)
                         {
@@ -1551,7 +1551,7 @@ namespace EscapePlan
 
                 //Stamina Bar
                 mEagleStaminaBar = new XNACS1Rectangle(new Vector2(15, 50), 15, 2);
-                (mEagleStaminaBar).TopOfAutoDrawSet();
+                mEagleStaminaBar.TopOfAutoDrawSet();
 
                 key_rotate = false;
                 key_timer = 0;
