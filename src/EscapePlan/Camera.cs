@@ -32,9 +32,7 @@ namespace EscapePlan
             Level_W = levelWidth;
             chase = new Vector2(0.75f, 0f);
             old_hero_pos = focusCenter;
-            Vector2 worldMin;
-
-            worldMin = new Vector2();
+            Vector2 worldMin = new Vector2();
 
             float worldHeight = worldWidth * 720 / 1280;
 

@@ -139,9 +139,7 @@ namespace EscapePlan
                 }
             }
 
-            float b = 722.5f;
-
-            jumper.SetEndPoints(new Vector2(b + 5*candidate, 720.5f), Center, 0f);
+            jumper.SetEndPoints(new Vector2(722.5f + 5*candidate, 720.5f), Center, 0f);
 
             if (candidate < current_block)
                 jump_left = true;

@@ -1956,7 +1956,6 @@ namespace EscapePlan
 
                         for (int i = 0; i < 15; i++ )
                         {
-                            float randomFloat = RandomFloat(0.8f, 2.5f);
                             mBossProjectile.Add(new Projectile(new Vector2(boss.CenterX + boss.Radius + 2f, boss.CenterY), 1.5f, ""));
                             mBossProjectile[mBossProjectile.Count - 1].Velocity = new Vector2(RandomFloat(-1f, 1f), RandomFloat(0.5f, 2.5f));
                             mBossProjectile[mBossProjectile.Count - 1].SetTextureSpriteSheet("LordNotFolus2", 4, 8, 0);
