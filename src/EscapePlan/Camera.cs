@@ -116,9 +116,9 @@ namespace EscapePlan
                 XNACS1Base.World.SetWorldCoordinate(new Vector2(0, XNACS1Base.World.WorldMin.Y), XNACS1Base.World.WorldDimension.X);
             }
 
-            if (XNACS1Base.World.WorldMin.X > Level_W - 100)
+            if (XNACS1Base.World.WorldMin.X > Level_W - worldWidth)
             {
-                XNACS1Base.World.SetWorldCoordinate(new Vector2(Level_W - 100, XNACS1Base.World.WorldMin.Y), XNACS1Base.World.WorldDimension.X);
+                XNACS1Base.World.SetWorldCoordinate(new Vector2(Level_W - worldWidth, XNACS1Base.World.WorldMin.Y), XNACS1Base.World.WorldDimension.X);
             }
 
             if (XNACS1Base.World.WorldMin.Y < 0)

@@ -181,9 +181,9 @@ namespace EscapePlan
 
             // 7 Animated Enemy
             mPatrolFrog = new List<Vector2>();
-            mPatrolFrog.Add(new Vector2(kWorldWidth * 0.3f, 56.25f * 1.5f + mDefaultEnemyRadius + 2));
-            mPatrolFrog.Add(new Vector2(70, 56.25f * 1.5f + mDefaultEnemyRadius + 2));
-            mFrogEnemies.Add(new Enemy(new Vector2(50, 56.25f * 1.5f + mDefaultEnemyRadius + 2),
+            mPatrolFrog.Add(new Vector2(kWorldWidth * 0.3f, kWorldHeight * 1.5f + mDefaultEnemyRadius + 2));
+            mPatrolFrog.Add(new Vector2(70, kWorldHeight * 1.5f + mDefaultEnemyRadius + 2));
+            mFrogEnemies.Add(new Enemy(new Vector2(50, kWorldHeight * 1.5f + mDefaultEnemyRadius + 2),
                                        mDefaultEnemyRadius,
                                        mPatrolFrog
                                        ));

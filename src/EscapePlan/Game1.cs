@@ -364,12 +364,12 @@ namespace EscapePlan
                             PlayACue("FrogBackgroundMusic2");
                             mCurrentMusic = MusicState.bg1;
                         }
-                        if ((mHero.CenterY < 56.25) && (mCurrentMusic != MusicState.bg2))
+                        if ((mHero.CenterY < kWorldHeight) && (mCurrentMusic != MusicState.bg2))
                         {
                             PlayACue("34662__ERH__Nine_Lies_the_Heart_ed_4");
                             mCurrentMusic = MusicState.bg2;
                         }
-                        if ((mHero.CenterY > 56.25) && (mHero.CenterY < 112.5) && (mCurrentMusic != MusicState.bg3))
+                        if ((mHero.CenterY > kWorldHeight) && (mHero.CenterY < 112.5) && (mCurrentMusic != MusicState.bg3))
                         {
                             PlayACue("33987__ERH__slow_atmosphere_4");
                             mCurrentMusic = MusicState.bg3;
